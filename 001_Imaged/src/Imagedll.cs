@@ -1,0 +1,59 @@
+using System;
+using System.Drawing;
+using Imaged.Properties;
+using Microsoft.Win32;
+
+namespace Imaged
+
+{
+    public class Imagedll 
+    {
+        public Image Img
+        {
+            get
+            {
+                return this.img;
+            }
+            set
+            {
+                this.img = value;
+            }
+        }
+
+        public Image img = null;
+        public Imagedll(String skin, String filename)
+        {
+           
+            // Theme and file name are joined with no separator, so "blue" and "Logo" look up the
+            // resource "blueLogo".
+            if (skin == "blue")
+            {
+                getimage(skin + filename);
+            }
+            else if (skin == "green")
+            {
+                getimage(skin + filename);
+            }
+            else
+            {
+                // Any other theme value, null included, is used alone as the resource name and
+                // filename is ignored.
+                getimage(skin);
+            }
+        }
+       
+       
+        public Imagedll()
+        {
+            
+        }
+
+        void getimage(String s)
+        {
+            object tmp = Properties.Resources.ResourceManager.GetObject(s);
+            // A missing resource leaves img null; a resource that is not an Image throws
+            // InvalidCastException.
+            img = (Image)tmp;
+        }
+    }
+}
