@@ -1279,7 +1279,7 @@ namespace PVcloud
                             // The flag is set before the retry so that a second miss inside the
                             // recursive call cannot start another refresh.
                             wflag = true;
-                            GetWeatherINfo(psid.ToString().Trim());
+                            return GetWeatherINfo(psid.ToString().Trim());
                         }
                     }
                 }
@@ -1317,8 +1317,9 @@ namespace PVcloud
                         node = xn.SelectSingleNode("ErrorInfo" + mp.PsId.ToString());
                         if (node != null)
                         {
-                            err = new MPsErrorInfo[node.ChildNodes.Count];
-                            ii = 0;
+                            // 各电站的故障接在前面电站的后面
+                            ii = err.Length;
+                            Array.Resize(ref err, ii + node.ChildNodes.Count);
                             foreach (XmlNode nod in node.ChildNodes)
                             {
                                 xe = (XmlElement)nod;
@@ -1471,7 +1472,7 @@ namespace PVcloud
                             WebServiceServer ws = new WebServiceServer();
                             ws.rRefashcityWeather(city);
                             flag = true;
-                            GetWeatherCityINfo(city);
+                            return GetWeatherCityINfo(city);
                         }
                     }
                 }
@@ -2085,7 +2086,7 @@ namespace PVcloud
         {
             try
             {
-                WebReference.NewInterface wf = new PVcloud.WebReference.NewInterface();
+                WebReference.NewInterface wf = new global::PVcloud.WebReference.NewInterface();
                 wf.Setexption(voidname, text);
             }
             catch

@@ -1,14 +1,8 @@
 using System;
 using System.Text;
 using System.Xml;
-using netchartdir;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media.Animation;
-using System.Windows.Shapes;
 using System.Windows.Forms;
-using Imagedll;
+using Imaged;
 
 namespace PVcloud
 {
@@ -17,6 +11,8 @@ namespace PVcloud
         WebReference.NewInterface newSercice = new WebReference.NewInterface();
         string path = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName) + "\\PSDate.xml";
         XmlDocument xmldoc = null;
+        //ip 定位城市的地址，读自配置文件
+        static string ipcityurl = System.Configuration.ConfigurationManager.AppSettings["ipcity"];
 
 
         #region   更新年月日对应的发电量
@@ -1273,7 +1269,7 @@ namespace PVcloud
         {
             string[] ipc = new string[2];
 
-            string url = " http://counter.sina.com.cn/ip?ip=" + ip;
+            string url = ipcityurl + ip;
             System.Net.HttpWebRequest Myrq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
             Myrq.Method = "GET";
             System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)Myrq.GetResponse();
