@@ -88,7 +88,7 @@ namespace PVcloud
             // 
             this.lblClose.BackColor = System.Drawing.Color.Transparent;
             this.lblClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblClose.Location = new System.Drawing.Point(375, 5);
+            this.lblClose.Location = new System.Drawing.Point(425, 5);
             this.lblClose.Name = "lblClose";
             this.lblClose.Size = new System.Drawing.Size(20, 20);
             this.lblClose.Text = "×";
@@ -107,7 +107,7 @@ namespace PVcloud
             this.lvPs.FullRowSelect = true;
             this.lvPs.Location = new System.Drawing.Point(5, 30);
             this.lvPs.Name = "lvPs";
-            this.lvPs.Size = new System.Drawing.Size(390, 215);
+            this.lvPs.Size = new System.Drawing.Size(440, 215);
             this.lvPs.View = System.Windows.Forms.View.Details;
             // 
             // chPs
@@ -118,27 +118,27 @@ namespace PVcloud
             // chCapacity
             // 
             this.chCapacity.Text = "容量kW";
-            this.chCapacity.Width = 50;
+            this.chCapacity.Width = 58;
             // 
             // chPower
             // 
             this.chPower.Text = "功率kW";
-            this.chPower.Width = 50;
+            this.chPower.Width = 58;
             // 
             // chDayPac
             // 
             this.chDayPac.Text = "日发电kWh";
-            this.chDayPac.Width = 60;
+            this.chDayPac.Width = 72;
             // 
             // chSunHour
             // 
             this.chSunHour.Text = "日照h";
-            this.chSunHour.Width = 40;
+            this.chSunHour.Width = 50;
             // 
             // chTheory
             // 
             this.chTheory.Text = "理论kWh";
-            this.chTheory.Width = 60;
+            this.chTheory.Width = 66;
             // 
             // chRate
             // 
@@ -148,7 +148,7 @@ namespace PVcloud
             // virtualanalysis
             // 
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(400, 250);
+            this.ClientSize = new System.Drawing.Size(450, 250);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.lblClose);
             this.Controls.Add(this.lvPs);
