@@ -76,7 +76,7 @@ namespace PVcloud
             // 
             this.lblClose.BackColor = System.Drawing.Color.Transparent;
             this.lblClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblClose.Location = new System.Drawing.Point(375, 5);
+            this.lblClose.Location = new System.Drawing.Point(425, 5);
             this.lblClose.Name = "lblClose";
             this.lblClose.Size = new System.Drawing.Size(20, 20);
             this.lblClose.Text = "×";
@@ -92,7 +92,7 @@ namespace PVcloud
             this.lvErro.FullRowSelect = true;
             this.lvErro.Location = new System.Drawing.Point(5, 30);
             this.lvErro.Name = "lvErro";
-            this.lvErro.Size = new System.Drawing.Size(390, 215);
+            this.lvErro.Size = new System.Drawing.Size(440, 215);
             this.lvErro.View = System.Windows.Forms.View.Details;
             // 
             // chPs
@@ -108,17 +108,17 @@ namespace PVcloud
             // chDate
             // 
             this.chDate.Text = "时间";
-            this.chDate.Width = 110;
+            this.chDate.Width = 130;
             // 
             // chMsg
             // 
             this.chMsg.Text = "故障信息";
-            this.chMsg.Width = 125;
+            this.chMsg.Width = 155;
             // 
             // FormErro
             // 
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(400, 250);
+            this.ClientSize = new System.Drawing.Size(450, 250);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.lblClose);
             this.Controls.Add(this.lvErro);

@@ -122,6 +122,19 @@ namespace PVcloud
         }
 
         /// <summary>
+        /// 关闭提示选了最小化到托盘时 Application.Exit 要被取消；mono 先关闭本窗体再问小工具，
+        /// 所以在这里先让小工具去托盘并取消退出
+        /// </summary>
+        private void Login_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.ApplicationExitCall && pv != null && !pv.IsDisposed && !DataHelper.formstat)
+            {
+                e.Cancel = true;
+                pv.Close();
+            }
+        }
+
+        /// <summary>
         /// 本机IPv4地址
         /// </summary>
         private string localip()
@@ -219,6 +232,7 @@ namespace PVcloud
             this.Name = "Login";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "光伏小精灵 登录";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Login_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

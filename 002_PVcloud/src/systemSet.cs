@@ -112,12 +112,14 @@ namespace PVcloud
                     DataHelper.flag = "Version";
                     pnlVersions.Visible = true;
                     btnSure.Visible = false;
+                    btnCancel.Text = "关闭";
                     break;
                 case "custlink":
                     lblTitle.Text = "客服链接";
                     lnkCust.Text = ConfigurationManager.AppSettings["custlink"];
                     pnlLink.Visible = true;
                     btnSure.Visible = false;
+                    btnCancel.Text = "关闭";
                     break;
                 case "exit":
                     this.Text = lblTitle.Text = "关闭提示";

@@ -10,7 +10,9 @@ namespace Updatewinform
     {
         static void Main(string[] args)
         {
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updatewinform.log"), DateTime.Now.ToString("s") + " started" + Environment.NewLine);
+            // started as "<folder>\Updatewinform.exe" under mono, so the folder is taken with either separator
+            string dir = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
+            File.AppendAllText(Path.Combine(dir, "Updatewinform.log"), DateTime.Now.ToString("s") + " started" + Environment.NewLine);
         }
     }
 }
