@@ -100,7 +100,7 @@ namespace PVcloud.Tests
         {
             MPsInfo[] ps = new DataServer().GetPsInfo("1");
             Assert.Equal(new[] { "101", "102" }, new[] { ps[0].PsId, ps[1].PsId });
-            Assert.Equal("182345.6", ps[0].Totalpac);
+            Assert.Equal("38930.5", ps[0].Totalpac);
         }
 
         [Fact]
@@ -120,14 +120,20 @@ namespace PVcloud.Tests
             PSInfoPanle panle = new PSInfoPanle(null);
             Assert.Equal("装机容量:  50 kW", Synced.Get<Label>(panle, "lblCapacity").Text);
             Assert.Equal("日发电量:  0.15 MWh", Synced.Get<Label>(panle, "lblDay").Text);
-            Assert.Equal("累计发电量:  182.35 MWh", Synced.Get<Label>(panle, "lblTotal").Text);
+            Assert.Equal("累计发电量:  38.93 MWh", Synced.Get<Label>(panle, "lblTotal").Text);
         }
 
         [Fact]
-        public void Chart_holds_the_synced_series_and_nothing_for_an_unknown_station()
+        public void Chart_bars_sum_to_the_stations_figure_and_nothing_for_an_unknown_station()
         {
             Assert.Equal(13, Synced.Get<double[]>(new IChart("101", "一号屋顶", "day"), "ys").Length);
-            Assert.Equal(12, Synced.Get<double[]>(new IChart("101", "一号屋顶", "year"), "ys").Length);
+            foreach (MPsInfo ps in new DataServer().GetPsInfo("1"))
+            {
+                string[] figures = { ps.Daypac, ps.Monthpac, ps.Yearpac, ps.Totalpac };
+                string[] types = { "day", "month", "year", "total" };
+                for (int i = 0; i < 4; i++)
+                    Assert.Equal(Convert.ToDouble(figures[i]), System.Linq.Enumerable.Sum(Synced.Get<double[]>(new IChart(ps.PsId, ps.Name, types[i]), "ys")), 6);
+            }
             Assert.Empty(Synced.Get<double[]>(new IChart("999", "", "month"), "ys"));
         }
 

@@ -98,22 +98,56 @@ namespace PVservice
             w.WriteEndElement();
         }
 
-        /// <summary>A series point (QueryResultInfo) for each data element, dated from the asked date.</summary>
-        static void Series(XmlWriter w, XmlElement ps, string name, Func<XmlElement, string> date)
+        /// <summary>
+        /// The series points (date, value, irr) that method m answers for a station, dated from the
+        /// asked date; a point dated after today is left out.
+        /// </summary>
+        static List<string[]> Points(XmlElement ps, string m, DateTime date)
         {
+            List<string[]> list = new List<string[]>();
+            string name = m == "GetPsDayPac" ? "Day" : m == "GetPsMonthPac" ? "Month" : m == "GetPsMonthHourByPs" ? "Hour" : m == "GetPsYearPac" ? "Year" : "Total";
             if (ps == null)
-                return;
+                return list;
             foreach (XmlElement e in All(ps, name, null, null))
             {
-                string d = date(e);
-                if (d == null)
-                    continue;
-                w.WriteStartElement("QueryResultInfo", NS);
-                w.WriteElementString("date", NS, d);
-                w.WriteElementString("value", NS, e.GetAttribute("value") == "" ? "0" : e.GetAttribute("value"));
-                w.WriteElementString("irr", NS, e.GetAttribute("irr"));
-                w.WriteEndElement();
+                DateTime d = date.Date;
+                string text = e.GetAttribute("time");
+                if (name == "Year")
+                {
+                    d = new DateTime(date.Year, int.Parse(e.GetAttribute("month")), 1);
+                    text = date.Year + "." + e.GetAttribute("month");
+                }
+                else if (name == "Total")
+                {
+                    d = new DateTime(int.Parse(e.GetAttribute("year")), 1, 1);
+                    text = e.GetAttribute("year") + "-01-01";
+                }
+                else if (name != "Day")
+                {
+                    if (int.Parse(e.GetAttribute("day")) > DateTime.DaysInMonth(date.Year, date.Month))
+                        continue;
+                    d = new DateTime(date.Year, date.Month, int.Parse(e.GetAttribute("day")));
+                    text = d.ToString("yyyy-MM-dd");
+                }
+                if (d <= DateTime.Today)
+                    list.Add(new string[] { text, e.GetAttribute("value") == "" ? "0" : e.GetAttribute("value"), e.GetAttribute("irr") });
             }
+            return list;
+        }
+
+        /// <summary>The sum of what method m answers for a station today.</summary>
+        static string Sum(XmlElement ps, string m)
+        {
+            double sum = 0;
+            foreach (string[] point in Points(ps, m, DateTime.Today))
+                sum += double.Parse(point[1], CultureInfo.InvariantCulture);
+            return Math.Round(sum, 2).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A station as PsInfo, its production figures the sums of its series today.</summary>
+        static void Station(XmlWriter w, string name, XmlElement s)
+        {
+            Obj(w, name, s, "DayPac", Sum(s, "GetPsDayPac"), "MonthPac", Sum(s, "GetPsMonthPac"), "YearPac", Sum(s, "GetPsYearPac"), "TotalPac", Sum(s, "GetPsTotalPac"));
         }
 
         static void Soap(HttpListenerContext c, XmlDocument data)
@@ -155,19 +189,19 @@ namespace PVservice
                 case "GetTotalByUserId":
                     double total = 0;
                     foreach (XmlElement s in All(root, "Station", "UserId", p("userid")))
-                        total += double.Parse(s.GetAttribute("TotalPac"), CultureInfo.InvariantCulture);
+                        total += double.Parse(Sum(s, "GetPsTotalPac"), CultureInfo.InvariantCulture);
                     w.WriteElementString(result, NS, total.ToString(CultureInfo.InvariantCulture));
                     break;
                 case "GetPsAll":
                 case "GetPsInfo":
                     w.WriteStartElement(result, NS);
                     foreach (XmlElement s in All(root, "Station", "UserId", p("userid")))
-                        Obj(w, "PsInfo", s);
+                        Station(w, "PsInfo", s);
                     w.WriteEndElement();
                     break;
                 case "GetPsDetail":
                     if (ps != null)
-                        Obj(w, result, ps);
+                        Station(w, result, ps);
                     break;
                 case "GetEnvDetail":
                     if (ps != null && First(ps, "Env", null, null) != null)
@@ -192,25 +226,19 @@ namespace PVservice
                         Obj(w, result, weather);
                     break;
                 case "GetPsDayPac":
-                    w.WriteStartElement(result, NS);
-                    Series(w, ps, "Day", e => e.GetAttribute("time"));
-                    w.WriteEndElement();
-                    break;
                 case "GetPsMonthPac":
                 case "GetPsMonthHourByPs":
-                    w.WriteStartElement(result, NS);
-                    Series(w, ps, m == "GetPsMonthPac" ? "Month" : "Hour", e => int.Parse(e.GetAttribute("day")) > DateTime.DaysInMonth(date.Year, date.Month) ? null
-                        : new DateTime(date.Year, date.Month, int.Parse(e.GetAttribute("day"))).ToString("yyyy-MM-dd"));
-                    w.WriteEndElement();
-                    break;
                 case "GetPsYearPac":
-                    w.WriteStartElement(result, NS);
-                    Series(w, ps, "Year", e => date.Year + "." + e.GetAttribute("month"));
-                    w.WriteEndElement();
-                    break;
                 case "GetPsTotalPac":
                     w.WriteStartElement(result, NS);
-                    Series(w, ps, "Total", e => e.GetAttribute("year") + "-01-01");
+                    foreach (string[] point in Points(ps, m, date))
+                    {
+                        w.WriteStartElement("QueryResultInfo", NS);
+                        w.WriteElementString("date", NS, point[0]);
+                        w.WriteElementString("value", NS, point[1]);
+                        w.WriteElementString("irr", NS, point[2]);
+                        w.WriteEndElement();
+                    }
                     w.WriteEndElement();
                     break;
                 default:
