@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PVcloud;
@@ -132,7 +133,7 @@ namespace PVcloud.Tests
                 string[] figures = { ps.Daypac, ps.Monthpac, ps.Yearpac, ps.Totalpac };
                 string[] types = { "day", "month", "year", "total" };
                 for (int i = 0; i < 4; i++)
-                    Assert.Equal(Convert.ToDouble(figures[i]), System.Linq.Enumerable.Sum(Synced.Get<double[]>(new IChart(ps.PsId, ps.Name, types[i]), "ys")), 6);
+                    Assert.Equal(Convert.ToDouble(figures[i]), Synced.Get<double[]>(new IChart(ps.PsId, ps.Name, types[i]), "ys").Sum(), 6);
             }
             Assert.Empty(Synced.Get<double[]>(new IChart("999", "", "month"), "ys"));
         }

@@ -110,9 +110,14 @@ namespace PVservice
                 return list;
             foreach (XmlElement e in All(ps, name, null, null))
             {
-                DateTime d = date.Date;
-                string text = e.GetAttribute("time");
-                if (name == "Year")
+                DateTime d;
+                string text;
+                if (name == "Day")
+                {
+                    d = date.Date;
+                    text = e.GetAttribute("time");
+                }
+                else if (name == "Year")
                 {
                     d = new DateTime(date.Year, int.Parse(e.GetAttribute("month")), 1);
                     text = date.Year + "." + e.GetAttribute("month");
@@ -122,7 +127,7 @@ namespace PVservice
                     d = new DateTime(int.Parse(e.GetAttribute("year")), 1, 1);
                     text = e.GetAttribute("year") + "-01-01";
                 }
-                else if (name != "Day")
+                else
                 {
                     if (int.Parse(e.GetAttribute("day")) > DateTime.DaysInMonth(date.Year, date.Month))
                         continue;
