@@ -251,6 +251,29 @@ namespace PVcloud.Tests
             s.Systestatus = s.Formstat = false;
             ds.Setmainuseps(s);
         }
+
+        [Fact]
+        public void Exit_saves_the_meter_total_without_calling_exit_again()
+        {
+            double hongzhi = DataHelper.hongzhi;
+            string hongzhiunit = DataHelper.hongzhiunit;
+            string[] saved = ds.GetmainUserINfodianbiao("1");
+            PVcloud pv = new PVcloud();
+            pv.login = new Login();
+            pv.Show();
+            DataHelper.hongzhi = 62.2888;
+            DataHelper.hongzhiunit = "MWh";
+            DataHelper.formstat = true;
+            FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+            pv.GetType().GetMethod("PVcloud_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pv, new object[] { null, e });
+            Assert.False(e.Cancel);
+            Assert.Equal(new[] { "62.2888", "MWh" }, ds.GetmainUserINfodianbiao("1"));
+            pv.Dispose();
+            ds.SetmainUserINfodianbiao("1", saved[0], saved[1]);
+            DataHelper.formstat = false;
+            DataHelper.hongzhi = hongzhi;
+            DataHelper.hongzhiunit = hongzhiunit;
+        }
     }
 
     [Collection("app")]

@@ -1297,7 +1297,9 @@ namespace PVcloud
             // is cancelled and the widget hides to the tray.
             if (DataHelper.formstat)
             {
-                Application.Exit();
+                // mono 的 Application.Exit 被再次调用时不会直接返回，所以由它引起的关闭不再调用
+                if (e.CloseReason != CloseReason.ApplicationExitCall)
+                    Application.Exit();
                 ds.SetmainUserINfodianbiao(DataHelper.userid, DataHelper.hongzhi.ToString(), DataHelper.hongzhiunit.ToString());
             }
             else
