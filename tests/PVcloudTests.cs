@@ -139,6 +139,31 @@ namespace PVcloud.Tests
         }
 
         [Fact]
+        public void Meter_rolls_on_from_the_last_total_when_its_unit_changes()
+        {
+            double hongzhi = DataHelper.hongzhi;
+            string hongzhiunit = DataHelper.hongzhiunit;
+            string[] saved = new DataServer().GetmainUserINfodianbiao("1");
+            // 62000 KWh shown last; the service's 62288.8 KWh comes back as 62.2888 MWh
+            DataHelper.hongzhi = 62000;
+            DataHelper.hongzhiunit = "KWh";
+            PSAmmeter meter = new PSAmmeter();
+            Assert.Equal("MWh", DataHelper.hongzhiunit);
+            Assert.Equal((62.2888 - 62) * 10 / 270, Synced.Get<double>(meter, "step"), 6);
+            meter.Dispose();
+            new DataServer().SetmainUserINfodianbiao("1", saved[0], saved[1]);
+            DataHelper.hongzhi = hongzhi;
+            DataHelper.hongzhiunit = hongzhiunit;
+        }
+
+        [Fact]
+        public void Image_name_is_the_theme_joined_with_the_file_name()
+        {
+            Assert.NotNull(new Imaged.Imagedll("多云", "").img);
+            Assert.NotNull(new Imaged.Imagedll("阴转", "多云").img);
+        }
+
+        [Fact]
         public void Closing_a_notice_clears_it_so_the_next_one_is_new()
         {
             FormWarn warn = new FormWarn("数据正在刷新中...", "", true, "");
@@ -282,9 +307,10 @@ namespace PVcloud.Tests
         [Fact]
         public void Fault_list_shows_the_faults_of_both_stations()
         {
+            // 一号屋顶 has two faults on 2026-12-12 at minute 40, one at 14 and one at 9 o'clock
             ListView lvErro = Synced.Get<ListView>(new FormErro(), "lvErro");
-            Assert.Equal(3, lvErro.Items.Count);
-            Assert.Equal("二号车棚", lvErro.Items[2].Text);
+            Assert.Equal(4, lvErro.Items.Count);
+            Assert.Equal("二号车棚", lvErro.Items[3].Text);
         }
 
         [Fact]

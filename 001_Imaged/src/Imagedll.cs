@@ -36,9 +36,9 @@ namespace Imaged
             }
             else
             {
-                // Any other theme value, null included, is used alone as the resource name and
-                // filename is ignored.
-                getimage(skin);
+                // Any other theme value is joined the same way; a weather name comes with an
+                // empty file name.
+                getimage(skin + filename);
             }
         }
        

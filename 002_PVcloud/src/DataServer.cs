@@ -182,6 +182,8 @@ namespace PVcloud
                     {
                         foreach (MPsInfoDetail mpd in mpide)
                         {
+                            if (mpd == null)
+                                continue;
                             //取电站明细信息
                             node = xsn.SelectSingleNode("PsInfoDetailold" + mpd.Psid);
                             // The old node is removed before recreating it, so attributes from a
@@ -991,6 +993,7 @@ namespace PVcloud
                     int ii = 0;
                     foreach (MPsInfo mpi in m)
                     {
+                        mpd = null;
                         node = xn.SelectSingleNode("PsInfoDetail" + mpi.PsId);
                         if (node != null)
                         {
@@ -1013,6 +1016,7 @@ namespace PVcloud
                                 mpd.DayPac = "0";
                             mpd.TotalPac = xe.GetAttribute("TotalPac");
                             mpd.CO2 = xe.GetAttribute("CO2");
+                            mpd.SO2 = xe.GetAttribute("SO2");
                             mpd.Smoke = xe.GetAttribute("Smoke");
                             mpd.NOX = xe.GetAttribute("NOX");
                             mpd.Coal = xe.GetAttribute("Coal");
@@ -1068,6 +1072,7 @@ namespace PVcloud
                             mp.DayPac = "0";
                         mp.TotalPac = xe.GetAttribute("TotalPac");
                         mp.CO2 = xe.GetAttribute("CO2");
+                        mp.SO2 = xe.GetAttribute("SO2");
                         mp.Smoke = xe.GetAttribute("Smoke");
                         mp.NOX = xe.GetAttribute("NOX");
                         mp.Coal = xe.GetAttribute("Coal");
@@ -1124,6 +1129,7 @@ namespace PVcloud
                             mp.DayPac = "0";
                         mp.TotalPac = xe.GetAttribute("TotalPac");
                         mp.CO2 = xe.GetAttribute("CO2");
+                        mp.SO2 = xe.GetAttribute("SO2");
                         mp.Smoke = xe.GetAttribute("Smoke");
                         mp.NOX = xe.GetAttribute("NOX");
                         mp.Coal = xe.GetAttribute("Coal");

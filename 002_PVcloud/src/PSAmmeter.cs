@@ -809,7 +809,7 @@ namespace PVcloud
                 clearshowdianbiao(calDianbiaoValue);                                                  //原值给出新的滚动值 左边计量单位标签还可以后期优化
                 tmp = calDianbiaoValue;                                                               //跳转前滚动初始
                 label6.Text = unit;                                                                   //计量单位
-                switchTo(DataHelper.hongzhi, d, t1.Interval / 1000 - 30);
+                switchTo(calDianbiaoValue, d, t1.Interval / 1000 - 30);
             }
         }
         #endregion 至此已经解耦

@@ -35,6 +35,8 @@ namespace PVcloud
         private ToolTip toolTip1 = null;
         private ToolTip toolTip2 = null;
         private ToolTip toolTip3 = null;
+        //侧边按钮共用的提示
+        private ToolTip toolTip4 = new ToolTip();
         private System.Windows.Forms.Timer timer1;
         private ContextMenuStrip ctxMenu;
         private ToolStripMenuItem tsmiVersions;
@@ -162,10 +164,7 @@ namespace PVcloud
             DataHelper.module_time_panle = false;
             DataHelper.module_time_simple = false;
             notifyIcon1.Visible = false;
-            ThreadStart threadstart = new ThreadStart(skin);
-            System.Threading.Thread thread = new System.Threading.Thread(threadstart);
-            thread.Priority = System.Threading.ThreadPriority.Highest;
-            thread.Start();
+            skin();
             ShowTitle();
             psAmmeter();
             simplepanle();
@@ -521,7 +520,8 @@ namespace PVcloud
                         systemSet = null;
                     }
                 }
-                systemSet = new systemSet("exit");
+                if (systemSet == null)
+                    systemSet = new systemSet("exit");
                 systemSet.PVcloud = this;
                 DataHelper.formname = "systemSet";
                 systemSet.Top = this.Top + 10;
@@ -589,7 +589,7 @@ namespace PVcloud
 
         private void lblColse_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = new System.Windows.Forms.ToolTip();
+            ToolTip toolTip2 = toolTip4;
             string mesage = "关闭";
             toolTip2.SetToolTip(this.lblColse, mesage);
             toolTip2.ReshowDelay = 0;
@@ -597,7 +597,7 @@ namespace PVcloud
 
         private void lblSet_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = new System.Windows.Forms.ToolTip();
+            ToolTip toolTip2 = toolTip4;
             string mesage = "配置";
             toolTip2.SetToolTip(this.lblSet, mesage);
             toolTip2.ReshowDelay = 0;
@@ -610,14 +610,14 @@ namespace PVcloud
 
         private void guzhang_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = new System.Windows.Forms.ToolTip();
+            ToolTip toolTip2 = toolTip4;
             string mesage = "虚拟分析";
             toolTip2.SetToolTip(this.label1, mesage);
             toolTip2.ReshowDelay = 0;
         }
         private void shengji_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = new System.Windows.Forms.ToolTip();
+            ToolTip toolTip2 = toolTip4;
             string mesage = "消息提示";
             toolTip2.SetToolTip(this.lbxinfen, mesage);
             toolTip2.ReshowDelay = 0;
@@ -685,7 +685,7 @@ namespace PVcloud
 
         private void lblOther_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = new System.Windows.Forms.ToolTip();
+            ToolTip toolTip2 = toolTip4;
             string mesage = "伸缩小工具";
             toolTip2.SetToolTip(this.lblOther, mesage);
             toolTip2.ReshowDelay = 0;
@@ -887,9 +887,9 @@ namespace PVcloud
             // first tick after Load refreshes at once.
             if (iTime <= 0)
             {
-                // All three flags are cleared before the worker starts, so the success notice and
+                // All four flags are cleared before the worker starts, so the success notice and
                 // the end-of-refresh step below each fire once per cycle.
-                DataHelper.statusReFresh = DataHelper.statusReFreshend = warnopencount = false;
+                DataHelper.statusReFresh = DataHelper.statusReFreshend = warnopencount = warnopencount1 = false;
 
                 iTime = DataHelper.Interval / 1000;
                 warnopen("数据正在刷新中...", true,"");
@@ -940,7 +940,8 @@ namespace PVcloud
             if (DataHelper.statusReFresh)
             {
                 // warnopencount1 makes the success notice and the delayed panel rebuild happen
-                // once per successful refresh. It is cleared whenever statusReFresh is false.
+                // once per successful refresh. It is cleared at the start of each cycle and
+                // whenever statusReFresh is false.
                 if (warnopencount1 == false)
                 {
                     // t3 has a 100000 ms interval, so the station views are rebuilt about 100
@@ -1090,7 +1091,8 @@ namespace PVcloud
         /// Only one notice window exists at a time, and text is cut to 18 characters. An open
         /// notice is reused rather than stacked, and is updated only when warndispaly is set. A new
         /// notice goes right of the widget when more than 130 pixels remain, else to its left.
-        /// While minimized it goes near the bottom-right of the primary screen.
+        /// While minimized the open notice is closed and the new one goes near the bottom-right of
+        /// the primary screen.
         /// </summary>
         public void warnopen(string s, bool display,string formname)
         {
@@ -1120,6 +1122,8 @@ namespace PVcloud
             }
             else
             {
+                if (warn != null)
+                    warn.Close();
                 warn = new FormWarn(s, "left", display, formname);
                 warn.Top = Screen.PrimaryScreen.Bounds.Bottom - warn.Height - warn.Height / 2 + 20;
                 warn.Left = Screen.PrimaryScreen.Bounds.Width - warn.Width * 2 - 25;
@@ -1137,7 +1141,7 @@ namespace PVcloud
                 warnopen("数据正在刷新,请耐心等待", true, "");
                 return;
             }
-            if (DataHelper.arrpsinfo.Length == 0)
+            if (DataHelper.arrpsinfo == null || DataHelper.arrpsinfo.Length == 0)
             {
                 warnopen("无故障信息", true, "");
                 return;

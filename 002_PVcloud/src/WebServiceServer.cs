@@ -351,9 +351,9 @@ namespace PVcloud
 
                             DateTime dt = Convert.ToDateTime(date + qinfo[i].date);
 
-                            childnodetmp1 = childnodetmp.SelectSingleNode("Date" + dt.Hour.ToString() + dt.Minute.ToString());
+                            childnodetmp1 = childnodetmp.SelectSingleNode("Date" + dt.ToString("HHmm"));
                             if (childnodetmp1 == null)
-                                item = xmldoc.CreateElement("Date" + dt.Hour.ToString() + dt.Minute.ToString());
+                                item = xmldoc.CreateElement("Date" + dt.ToString("HHmm"));
                             else
                                 item = (XmlElement)childnodetmp1;
 
@@ -535,9 +535,9 @@ namespace PVcloud
                         for (int i = 0; i < qinfo.Length; i++)
                         {
                             DateTime dt = Convert.ToDateTime(qinfo[i].date);
-                            childnodetmp = childnode.SelectSingleNode("Date" + dt.Month.ToString() + dt.Day.ToString() + dt.Minute.ToString());
+                            childnodetmp = childnode.SelectSingleNode("Date" + dt.ToString("MMddHHmm"));
                             if (childnodetmp == null)
-                                item = xmldoc.CreateElement("Date" + dt.Month.ToString() + dt.Day.ToString() + dt.Minute.ToString());
+                                item = xmldoc.CreateElement("Date" + dt.ToString("MMddHHmm"));
                             else
                                 item = (XmlElement)childnodetmp;
 
@@ -822,8 +822,7 @@ namespace PVcloud
             {
                 if (System.IO.File.Exists(this.path))
                 {
-                    XmlDocument tmpdoc = new XmlDocument();
-                    tmpdoc.Load(path);
+                    XmlDocument tmpdoc = xmldoc;
 
                     XmlNode node = tmpdoc.SelectSingleNode("PS/PsPacInfo");
                     node.RemoveAll();
@@ -839,8 +838,6 @@ namespace PVcloud
 
                     XmlNode node5 = tmpdoc.SelectSingleNode("PS/PsHourInfo");
                     node5.RemoveAll();
-
-                    tmpdoc.Save(path);
 
                 }
             }
@@ -1275,6 +1272,9 @@ namespace PVcloud
             System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)Myrq.GetResponse();
             System.IO.StreamReader sr = new System.IO.StreamReader(myrp.GetResponseStream(), System.Text.Encoding.GetEncoding("GB2312"));
             string str = sr.ReadToEnd();
+            sr.Close();
+            Myrq.Abort();
+            myrp.Close();
             int firstI = str.IndexOf("Array(");
             int endI = str.IndexOf("\");");
             string city = str.Substring(firstI, endI - firstI);
@@ -1297,9 +1297,6 @@ namespace PVcloud
             }
             else
                 ipc[1] = ipc[0] = "上海";
-            sr.Close();
-            Myrq.Abort();
-            myrp.Close();
             return ipc;
         }
 
