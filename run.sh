@@ -6,7 +6,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build PVcloud.slnx -c Release -v q -nologo
-bin=002_PVcloud/bin/Release/net48
+bin=PVcloud/bin/Release/net48
 cp -f /usr/bin/mono-sgen $bin/mono
 mono stubs/PVservice/bin/Release/net48/PVservice.exe stubs/PVservice/data.xml &
 trap "kill $! 2>/dev/null" EXIT

@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 dotnet build PVcloud.slnx -c Release
 bin=tests/bin/Release/net48
 cp -f /usr/bin/mono-sgen $bin/mono
-cp -f 002_PVcloud/data/PSDate.xml 002_PVcloud/data/PSDatemain.xml $bin/
+cp -f PVcloud/data/PSDate.xml PVcloud/data/PSDatemain.xml $bin/
 mono stubs/PVservice/bin/Release/net48/PVservice.exe stubs/PVservice/data.xml &
 trap "kill $! 2>/dev/null" EXIT
 sleep 1
