@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Imaged.Properties;
-using Microsoft.Win32;
 
 namespace Imaged
 
@@ -50,10 +49,9 @@ namespace Imaged
 
         void getimage(String s)
         {
-            object tmp = Properties.Resources.ResourceManager.GetObject(s);
             // A missing resource leaves img null; a resource that is not an Image throws
             // InvalidCastException.
-            img = (Image)tmp;
+            img = (Image)Properties.Resources.ResourceManager.GetObject(s);
         }
     }
 }

@@ -2201,8 +2201,7 @@ namespace PVcloud
         /// </summary>
         public void Encrypt(string path1, XmlDocument xmldoc)
         {
-           WebServiceServer wss = new WebServiceServer();
-           wss.Encrypt(path1,xmldoc);
+           new WebServiceServer().Encrypt(path1,xmldoc);
         }
         /// <summary>
         /// Every reader goes through here. The whole file is decrypted to one XML string on each
@@ -2210,9 +2209,7 @@ namespace PVcloud
         /// </summary>
         public string Decrypt(string path2)
         {
-            WebServiceServer wss = new WebServiceServer();
-            string data =wss.Decrypt(path2);
-            return data;            
+            return new WebServiceServer().Decrypt(path2);
         }
     }
 }

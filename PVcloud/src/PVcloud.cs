@@ -589,18 +589,14 @@ namespace PVcloud
 
         private void lblColse_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = toolTip4;
-            string mesage = "关闭";
-            toolTip2.SetToolTip(this.lblColse, mesage);
-            toolTip2.ReshowDelay = 0;
+            toolTip4.SetToolTip(this.lblColse, "关闭");
+            toolTip4.ReshowDelay = 0;
         }
 
         private void lblSet_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = toolTip4;
-            string mesage = "配置";
-            toolTip2.SetToolTip(this.lblSet, mesage);
-            toolTip2.ReshowDelay = 0;
+            toolTip4.SetToolTip(this.lblSet, "配置");
+            toolTip4.ReshowDelay = 0;
         }
 
         private void tsmisystemSet_Click(object sender, EventArgs e)
@@ -610,17 +606,13 @@ namespace PVcloud
 
         private void guzhang_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = toolTip4;
-            string mesage = "虚拟分析";
-            toolTip2.SetToolTip(this.label1, mesage);
-            toolTip2.ReshowDelay = 0;
+            toolTip4.SetToolTip(this.label1, "虚拟分析");
+            toolTip4.ReshowDelay = 0;
         }
         private void shengji_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = toolTip4;
-            string mesage = "消息提示";
-            toolTip2.SetToolTip(this.lbxinfen, mesage);
-            toolTip2.ReshowDelay = 0;
+            toolTip4.SetToolTip(this.lbxinfen, "消息提示");
+            toolTip4.ReshowDelay = 0;
         }
 
         private void xinfen_Click(object sender, EventArgs e)
@@ -685,10 +677,8 @@ namespace PVcloud
 
         private void lblOther_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip toolTip2 = toolTip4;
-            string mesage = "伸缩小工具";
-            toolTip2.SetToolTip(this.lblOther, mesage);
-            toolTip2.ReshowDelay = 0;
+            toolTip4.SetToolTip(this.lblOther, "伸缩小工具");
+            toolTip4.ReshowDelay = 0;
         }
 
         private void Base_MouseDown(object sender, MouseEventArgs e)
