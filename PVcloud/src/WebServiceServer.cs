@@ -680,14 +680,13 @@ namespace PVcloud
         /// <summary>
         ///更新用户信息
         /// </summary>
-        public void UpdateUserINfo(string name, string pwd, bool bl, WebReference.UserInfo envInfo1)
+        public void UpdateUserINfo(string name, string pwd, bool bl, WebReference.UserInfo userinfo)
         {
-            if (envInfo1 == null)
+            if (userinfo == null)
             {
                 exception("UpdateUserINfo", "UserInfo为空");
                 return;
             }
-            WebReference.UserInfo userinfo = envInfo1;
             try
             {
 
@@ -1330,7 +1329,7 @@ namespace PVcloud
         {
             System.IO.FileStream fs = new System.IO.FileStream(path1, System.IO.FileMode.Truncate);
 
-            string toEncrypt = DesEncrypt(xmldoc.OuterXml);
+            string toEncrypt = AesEncrypt(xmldoc.OuterXml);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
             sw.Write(toEncrypt);
 
@@ -1357,7 +1356,7 @@ namespace PVcloud
             sr.Dispose();
             fs.Close();
             fs.Dispose();
-            return DesDecrypt(stext);
+            return AesDecrypt(stext);
         }
 
         /// <summary>
@@ -1372,14 +1371,12 @@ namespace PVcloud
 
             System.IO.StreamReader sr = new System.IO.StreamReader(fs);
 
-            string pathuserinfo = sr.ReadToEnd();
-            string needadd = pathuserinfo;
-            xmldoc.LoadXml(needadd);
+            xmldoc.LoadXml(sr.ReadToEnd());
             sr.Close();
             sr.Dispose();
             fs.Close();
             fs.Dispose();
-            String toEncrypt = DesEncrypt(xmldoc.OuterXml);
+            String toEncrypt = AesEncrypt(xmldoc.OuterXml);
 
             fs = new System.IO.FileStream(path, System.IO.FileMode.Truncate);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
@@ -1396,7 +1393,7 @@ namespace PVcloud
         /// </summary>
         /// <param name="toEncrypt"></param>
         /// <returns></returns>
-        public static string DesEncrypt(string toEncrypt)
+        public static string AesEncrypt(string toEncrypt)
         {
             byte[] keyArray = System.Text.Encoding.UTF8.GetBytes("12345678901234567890123456789012");
             byte[] toEncryptArray = System.Text.Encoding.UTF8.GetBytes(toEncrypt);
@@ -1418,11 +1415,11 @@ namespace PVcloud
         /// </summary>
         /// <param name="toDecrypt"></param>
         /// <returns></returns>
-        public static string DesDecrypt(string toDecrypt)
+        public static string AesDecrypt(string toDecrypt)
         {
             byte[] keyArray = System.Text.Encoding.UTF8.GetBytes("12345678901234567890123456789012");
 
-            byte[] toEncryptArray = System.Convert.FromBase64String(toDecrypt);
+            byte[] toDecryptArray = System.Convert.FromBase64String(toDecrypt);
 
             System.Security.Cryptography.RijndaelManaged rDel = new System.Security.Cryptography.RijndaelManaged();
             rDel.Key = keyArray;
@@ -1430,7 +1427,7 @@ namespace PVcloud
             rDel.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
 
             System.Security.Cryptography.ICryptoTransform cTransform = rDel.CreateDecryptor();
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
             rDel.Clear();
             cTransform.Dispose();
             return System.Text.Encoding.UTF8.GetString(resultArray);
