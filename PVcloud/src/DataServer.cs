@@ -682,7 +682,7 @@ namespace PVcloud
                         {
                             XmlElement xe = (XmlElement)nd;
                             MPsInfo mp = new MPsInfo();
-                            if (xe.GetAttribute("income")==null||xe.GetAttribute("income").ToString()=="")
+                            if (xe.GetAttribute("income")==null||xe.GetAttribute("income")=="")
                                 mp.Income = 0;
                             else
                                 mp.Income = Convert.ToDouble(xe.GetAttribute("income"));
@@ -738,7 +738,7 @@ namespace PVcloud
                         {
                             XmlElement xe = (XmlElement)nd;
                             mp = new MPsInfo();
-                            if (xe.GetAttribute("income") == null || xe.GetAttribute("income").ToString() == "")
+                            if (xe.GetAttribute("income") == null || xe.GetAttribute("income") == "")
                                 mp.Income = 0;
                             else
                                 mp.Income = Convert.ToDouble(xe.GetAttribute("income"));
@@ -890,19 +890,19 @@ namespace PVcloud
                         mp.Rename = xe.GetAttribute("rename");
                         mp.Reename = xe.GetAttribute("reename");
                         mp.Ename = xe.GetAttribute("ename");
-                        if (xe.GetAttribute("power") == null || xe.GetAttribute("power").ToString() == "")
+                        if (xe.GetAttribute("power") == null || xe.GetAttribute("power") == "")
                             mp.Power = "0";
                         else
                             mp.Power = xe.GetAttribute("power");
-                        if (xe.GetAttribute("Capacity") == null || xe.GetAttribute("Capacity").ToString() == "")
+                        if (xe.GetAttribute("Capacity") == null || xe.GetAttribute("Capacity") == "")
                             mp.Capacity = "0";
                         else
                             mp.Capacity = xe.GetAttribute("Capacity");
-                        if (xe.GetAttribute("dayPac") == null || xe.GetAttribute("dayPac").ToString() == "")
+                        if (xe.GetAttribute("dayPac") == null || xe.GetAttribute("dayPac") == "")
                             mp.Daypac = "0";
                         else
                             mp.Daypac = xe.GetAttribute("dayPac");                                            
-                         if (xe.GetAttribute("sunHour") == null || xe.GetAttribute("sunHour").ToString() == "")
+                         if (xe.GetAttribute("sunHour") == null || xe.GetAttribute("sunHour") == "")
                             mp.SunHour = "0";
                         else
                             mp.SunHour = xe.GetAttribute("sunHour");

@@ -164,7 +164,7 @@ namespace PVcloud
 
             String StrResult = String.Format("{0:000000.000}", su);                    //格式化数值为6位整数3位小数 格式化为若第6位为0则变成字符0
             String[] decimalParts = StrResult.Split('.');                              //小数点前整数分离部分
-            StrResult = decimalParts[0].ToString();
+            StrResult = decimalParts[0];
 
             // su1 is the integer part, e.g. 1234.567 becomes "001234", which is 1234. switchTo and
             // t2_Tick use it as their target, so GetSumPac must run before ShowSumPac.
@@ -631,47 +631,47 @@ namespace PVcloud
             String StrResult = String.Format("{0:0000.000}", d);
             String[] decimalParts = StrResult.Split('.');                                              //小数点前整数分离部分
             string[] StrNumber = new string[7];                                             //其中[4]必须是单数 [5]必须是双数
-            StrNumber[4] = decimalParts[1].ToString().Substring(0, 1);
-            StrNumber[5] = decimalParts[1].ToString().Substring(1, 1);
-            StrNumber[6] = decimalParts[1].ToString().Substring(2, 1);
+            StrNumber[4] = decimalParts[1].Substring(0, 1);
+            StrNumber[5] = decimalParts[1].Substring(1, 1);
+            StrNumber[6] = decimalParts[1].Substring(2, 1);
             string decimalPartAfter = decimalParts[0];                                 //必须是4位数的小数点前面的数值
             //切割其中以的整数滚动的模块解决方案  0,1  1,2  2,3 3,4  
             //小数点可以方便显示Pac精确值
             for (int n = 0; n < 4; n++)
-                StrNumber[n] = decimalPartAfter.Substring(n, 1).ToString();
+                StrNumber[n] = decimalPartAfter.Substring(n, 1);
             //最右边一列 
-            w6 = 22 * Convert.ToInt32(StrNumber[5].ToString());
-            w6 = w6 + 22 * Convert.ToInt32(StrNumber[6].ToString().Trim()) / 10;
+            w6 = 22 * Convert.ToInt32(StrNumber[5]);
+            w6 = w6 + 22 * Convert.ToInt32(StrNumber[6].Trim()) / 10;
             w6 = -w6;
             if (w6 == 0) w6 = 3;
 
             //右边第二列
-            w5 = 22 * Convert.ToInt32(StrNumber[4].ToString());
-            w5 = w5 + 22 * Convert.ToInt32(StrNumber[5].ToString().Trim()) / 10;
+            w5 = 22 * Convert.ToInt32(StrNumber[4]);
+            w5 = w5 + 22 * Convert.ToInt32(StrNumber[5].Trim()) / 10;
             w5 = -w5;
             if (w5 == 0) w5 = 3;
 
             //右边第三列
-            w4 = 22 * Convert.ToInt32(StrNumber[3].ToString());
-            w4 = w4 + 22 * Convert.ToInt32(StrNumber[4].ToString().Trim()) / 10;
+            w4 = 22 * Convert.ToInt32(StrNumber[3]);
+            w4 = w4 + 22 * Convert.ToInt32(StrNumber[4].Trim()) / 10;
             w4 = -w4;
             if (w4 == 0) w4 = 3;
 
             //右边第四列
-            w3 = 22 * Convert.ToInt32(StrNumber[2].ToString());
-            w3 = w3 + 22 * Convert.ToInt32(StrNumber[3].ToString().Trim()) / 10;
+            w3 = 22 * Convert.ToInt32(StrNumber[2]);
+            w3 = w3 + 22 * Convert.ToInt32(StrNumber[3].Trim()) / 10;
             w3 = -w3;
             if (w3 == 0) w3 = 3;
 
             //右边第五列
-            w2 = 22 * Convert.ToInt32(StrNumber[1].ToString());
-            w2 = w2 + 22 * Convert.ToInt32(StrNumber[2].ToString().Trim()) / 10;
+            w2 = 22 * Convert.ToInt32(StrNumber[1]);
+            w2 = w2 + 22 * Convert.ToInt32(StrNumber[2].Trim()) / 10;
             w2 = -w2;
             if (w2 == 0) w2 = 3;
 
             //右边第六列
-            w1 = 22 * Convert.ToInt32(StrNumber[0].ToString());
-            w1 = w1 + 22 * Convert.ToInt32(StrNumber[1].ToString().Trim()) / 10;
+            w1 = 22 * Convert.ToInt32(StrNumber[0]);
+            w1 = w1 + 22 * Convert.ToInt32(StrNumber[1].Trim()) / 10;
             w1 = -w1;
             if (w1 == 0) w1 = 3;
 
@@ -680,7 +680,7 @@ namespace PVcloud
             string[] decimalPartss = StrResult.Split('.');                                         //小数点前整数分离部分
             //应该以end为目标  处理小数点后的一位
 
-            end = 22 * Convert.ToInt32(decimalPartss[0].ToString());
+            end = 22 * Convert.ToInt32(decimalPartss[0]);
 
             //处理1kwh需要的时间   i由t1.interval和end算出来 这是保障I值不为0
             i = t1.Interval / 100;
@@ -710,50 +710,50 @@ namespace PVcloud
             // hold the integer digits from left to right and [4..6] the decimals.
             String[] decimalParts = StrResult.Split('.');                                              //小数点前整数分离部分
             string[] StrNumber = new string[7];                                             //其中[4]必须是单数 [5]必须是双数
-            StrNumber[4] = decimalParts[1].ToString().Substring(0, 1);
-            StrNumber[5] = decimalParts[1].ToString().Substring(1, 1);
-            StrNumber[6] = decimalParts[1].ToString().Substring(2, 1);
+            StrNumber[4] = decimalParts[1].Substring(0, 1);
+            StrNumber[5] = decimalParts[1].Substring(1, 1);
+            StrNumber[6] = decimalParts[1].Substring(2, 1);
             string decimalPartAfter = decimalParts[0];
             for (int i = 0; i < 4; i++)
-                StrNumber[i] = decimalPartAfter.Substring(i, 1).ToString();
+                StrNumber[i] = decimalPartAfter.Substring(i, 1);
 
             //切割整数区为每一个滚动轴给出对应的数
-            w6 = 22 * Convert.ToInt32(StrNumber[5].ToString());
+            w6 = 22 * Convert.ToInt32(StrNumber[5]);
             // The next lower digit adds (22 * digit) / 10 px in integer math, always less than one
             // cell, so the strip sits partly rolled. For 12.345, w6 = -(88 + 11) = -99, w5 = -(66
             // + 8) = -74, and w1 = 0, which becomes 3.
-            w6 = w6 + 22 * Convert.ToInt32(StrNumber[6].ToString().Trim()) / 10;
+            w6 = w6 + 22 * Convert.ToInt32(StrNumber[6].Trim()) / 10;
             w6 = -w6;
             // An offset of zero means digit 0, which sits at the rest position 3 rather than 0.
             if (w6 == 0) w6 = 3;
 
             //右边第二列
-            w5 = 22 * Convert.ToInt32(StrNumber[4].ToString());
-            w5 = w5 + 22 * Convert.ToInt32(StrNumber[5].ToString().Trim()) / 10;
+            w5 = 22 * Convert.ToInt32(StrNumber[4]);
+            w5 = w5 + 22 * Convert.ToInt32(StrNumber[5].Trim()) / 10;
             w5 = -w5;
             if (w5 == 0) w5 = 3;
 
             //右边第三列
-            w4 = 22 * Convert.ToInt32(StrNumber[3].ToString());
-            w4 = w4 + 22 * Convert.ToInt32(StrNumber[4].ToString().Trim()) / 10;
+            w4 = 22 * Convert.ToInt32(StrNumber[3]);
+            w4 = w4 + 22 * Convert.ToInt32(StrNumber[4].Trim()) / 10;
             w4 = -w4;
             if (w4 == 0) w4 = 3;
 
             //右边第四列
-            w3 = 22 * Convert.ToInt32(StrNumber[2].ToString());
-            w3 = w3 + 22 * Convert.ToInt32(StrNumber[3].ToString().Trim()) / 10;
+            w3 = 22 * Convert.ToInt32(StrNumber[2]);
+            w3 = w3 + 22 * Convert.ToInt32(StrNumber[3].Trim()) / 10;
             w3 = -w3;
             if (w3 == 0) w3 = 3;
 
             //右边第五列
-            w2 = 22 * Convert.ToInt32(StrNumber[1].ToString());
-            w2 = w2 + 22 * Convert.ToInt32(StrNumber[2].ToString().Trim()) / 10;
+            w2 = 22 * Convert.ToInt32(StrNumber[1]);
+            w2 = w2 + 22 * Convert.ToInt32(StrNumber[2].Trim()) / 10;
             w2 = -w2;
             if (w2 == 0) w2 = 3;
 
             //右边第六列
-            w1 = 22 * Convert.ToInt32(StrNumber[0].ToString());
-            w1 = w1 + 22 * Convert.ToInt32(StrNumber[1].ToString().Trim()) / 10;
+            w1 = 22 * Convert.ToInt32(StrNumber[0]);
+            w1 = w1 + 22 * Convert.ToInt32(StrNumber[1].Trim()) / 10;
             w1 = -w1;
             if (w1 == 0) w1 = 3;
 
@@ -791,7 +791,7 @@ namespace PVcloud
                 ds.unitchazhi("KWh", unit, DataHelper.hongzhi);                                 // 以单位KWh  以 红智表为准  实时值,红智值
                 StrResult = String.Format("{0:000000.000}", ds.sumdouble);                    //格式化为数字转化为字符
                 String[] decimalPart = StrResult.Split('.');                                    //小数点前整数分离部分
-                StrResult = decimalPart[0].ToString();                                          //转换为KWh的发电量
+                StrResult = decimalPart[0];                                          //转换为KWh的发电量
                 tmp = Convert.ToDouble(StrResult.Substring(0, 6));                              //取前6位的KWh发电量
                 // The roll window is 300 - 30 = 270 s.
                 switchTo(DataHelper.hongzhi, d, t1.Interval / 1000 - 30);                     //跳转 (红智的显示值，发电量，5min-30s范围)

@@ -910,25 +910,25 @@ namespace PVcloud
                         int index = 0;
                         foreach (XmlNode subnode in homenode.ChildNodes)
                         {
-                            XmlElement xools = (XmlElement)subnode;
+                            XmlElement xe = (XmlElement)subnode;
                             MPsInfo info = new MPsInfo();
-                            if (xools.GetAttribute("income") == null || xools.GetAttribute("income").ToString() == "")
-                                info.Income = (0);
+                            if (xe.GetAttribute("income") == null || xe.GetAttribute("income") == "")
+                                info.Income = 0;
                             else
-                                info.Income = Convert.ToDouble(xools.GetAttribute("income"));
-                            info.PsId = Convert.ToString(xools.GetAttribute("PsId"));
-                            info.Name = Convert.ToString(xools.GetAttribute("Name"));
-                            info.Ename = Convert.ToString(xools.GetAttribute("ename"));//电站别名
-                            info.Capacity = Convert.ToString(xools.GetAttribute("Capacity"));
-                            info.City = Convert.ToString(xools.GetAttribute("City"));
-                            info.Type1 = Convert.ToString(xools.GetAttribute("Type1"));
-                            info.Type2 = Convert.ToString(xools.GetAttribute("Type2"));
-                            info.Status = Convert.ToString(xools.GetAttribute("Status"));
-                            info.PhotoFile = Convert.ToString(xools.GetAttribute("PhotoFile"));
-                            info.PmuModel = Convert.ToString(xools.GetAttribute("PmuModel"));
-                            info.InverterBrand = Convert.ToString(xools.GetAttribute("InverterBrand"));
-                            info.InverterModel = Convert.ToString(xools.GetAttribute("InverterModel"));
-                            info.Source = Convert.ToString(xools.GetAttribute("source"));
+                                info.Income = Convert.ToDouble(xe.GetAttribute("income"));
+                            info.PsId = Convert.ToString(xe.GetAttribute("PsId"));
+                            info.Name = Convert.ToString(xe.GetAttribute("Name"));
+                            info.Ename = Convert.ToString(xe.GetAttribute("ename"));//电站别名
+                            info.Capacity = Convert.ToString(xe.GetAttribute("Capacity"));
+                            info.City = Convert.ToString(xe.GetAttribute("City"));
+                            info.Type1 = Convert.ToString(xe.GetAttribute("Type1"));
+                            info.Type2 = Convert.ToString(xe.GetAttribute("Type2"));
+                            info.Status = Convert.ToString(xe.GetAttribute("Status"));
+                            info.PhotoFile = Convert.ToString(xe.GetAttribute("PhotoFile"));
+                            info.PmuModel = Convert.ToString(xe.GetAttribute("PmuModel"));
+                            info.InverterBrand = Convert.ToString(xe.GetAttribute("InverterBrand"));
+                            info.InverterModel = Convert.ToString(xe.GetAttribute("InverterModel"));
+                            info.Source = Convert.ToString(xe.GetAttribute("source"));
                             infos[index] = info;
                             index++;
                         }
@@ -948,8 +948,7 @@ namespace PVcloud
         {
             try
             {
-                WebReference.PsInfo[] infos = null;
-                infos = newSercice.GetPsAll(userid.ToString());
+                WebReference.PsInfo[] infos = newSercice.GetPsAll(userid.ToString());
 
                 XmlNode node = xmldoc.SelectSingleNode("PS/PsInfo");
                 XmlElement item;
