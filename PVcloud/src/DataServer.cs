@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Diagnostics;
 using System.IO;
-using System.Security.Cryptography;
 namespace PVcloud
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Imaged;
 namespace PVcloud
 {
     public partial class PSAmmeter : UserControl

@@ -1,11 +1,7 @@
 using System;
-using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using System.Resources;
-using System.Drawing.Imaging;
 using Imaged;
 
 namespace PVcloud

@@ -1,8 +1,5 @@
 using System;
-using System.Text;
 using System.Xml;
-using System.Windows.Forms;
-using Imaged;
 
 namespace PVcloud
 {
