@@ -299,6 +299,22 @@ namespace PVcloud.Tests
             DataHelper.hongzhi = hongzhi;
             DataHelper.hongzhiunit = hongzhiunit;
         }
+
+        [Fact]
+        public void Disposing_after_the_tray_releases_the_tray_icon()
+        {
+            PVcloud pv = new PVcloud();
+            pv.login = new Login();
+            pv.Show();
+            FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            pv.GetType().GetMethod("PVcloud_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pv, new object[] { null, e });
+            NotifyIcon icon = Synced.Get<NotifyIcon>(pv, "notifyIcon1");
+            Assert.True(e.Cancel && icon.Visible);
+            PVcloud.warn.Close();
+            pv.Dispose();
+            Assert.Null(icon.Icon);
+            DataHelper.warndispaly = false;
+        }
     }
 
     [Collection("app")]

@@ -1411,6 +1411,8 @@ namespace PVcloud
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // mono 的 NotifyIcon 不会加入 components，所以另行释放，否则进程结束时终结器才移除托盘图标
+                notifyIcon1.Dispose();
             }
             base.Dispose(disposing);
         }
