@@ -30,9 +30,9 @@ namespace PVcloud.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        public static void Call(object o, string name)
+        public static void Call(object o, string name, EventArgs e = null)
         {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
         }
     }
 
@@ -290,7 +290,7 @@ namespace PVcloud.Tests
             DataHelper.hongzhiunit = "MWh";
             DataHelper.formstat = true;
             FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
-            pv.GetType().GetMethod("PVcloud_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pv, new object[] { null, e });
+            Synced.Call(pv, "PVcloud_FormClosing", e);
             Assert.False(e.Cancel);
             Assert.Equal(new[] { "62.2888", "MWh" }, ds.GetmainUserINfodianbiao("1"));
             pv.Dispose();
@@ -307,7 +307,7 @@ namespace PVcloud.Tests
             pv.login = new Login();
             pv.Show();
             FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
-            pv.GetType().GetMethod("PVcloud_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pv, new object[] { null, e });
+            Synced.Call(pv, "PVcloud_FormClosing", e);
             NotifyIcon icon = Synced.Get<NotifyIcon>(pv, "notifyIcon1");
             Assert.True(e.Cancel && icon.Visible);
             PVcloud.warn.Close();
